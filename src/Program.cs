@@ -1,6 +1,7 @@
 using System;
 using Microsoft.WindowsMobile.PocketOutlook;
 using System.IO;
+using System.Text;
 
 namespace EmailAccountEnum
 {
@@ -27,13 +28,14 @@ namespace EmailAccountEnum
                     // Every name, the last included, gets a trailing comma, e.g. "Work,Home,".
                     String toBeStored = ooEmailAccount.Name + ",";
 
-                    int length = toBeStored.Length;
+                    byte[] storedBytes = Encoding.UTF8.GetBytes(toBeStored);
+                    int length = storedBytes.Length;
 
                     byte[] fileData = new byte[1048];
 
                     for (int j = 0; j < length; j++)
                     {
-                        fileData[j] = (byte)toBeStored.ToCharArray()[j];
+                        fileData[j] = storedBytes[j];
                     }
 
                     if (length > 0)
@@ -48,6 +50,7 @@ namespace EmailAccountEnum
             }
 
             storeFile.Close();
+            ooSession.Dispose();
         }
     }
 }

@@ -4,9 +4,14 @@ using System;
 
 namespace Microsoft.WindowsMobile.PocketOutlook
 {
-    public class OutlookSession
+    public class OutlookSession : IDisposable
     {
         public EmailAccountCollection EmailAccounts = new EmailAccountCollection();
+
+        // The stand-in holds no native resources, so there is nothing to release.
+        public void Dispose()
+        {
+        }
     }
 
     public class EmailAccountCollection
