@@ -44,7 +44,7 @@ namespace EmailAccountEnum
                     }
                 }
             }
-            catch (IndexOutOfRangeException exception)
+            catch (IndexOutOfRangeException)
             {
                 //No further email accounts
             }
